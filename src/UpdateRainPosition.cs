@@ -1,0 +1,38 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public partial class UpdateRainPosition : MonoBehaviour
+{
+    public UpdateRainPosition() { }
+    public virtual void Start() { }
+    public virtual void Update()
+    {
+        // Only x and z follow this object; each rain keeps its own height, and an unset rain
+        // object is skipped.
+        if (rainObj)
+        {
+            var posX = this.gameObject.transform.position.x;
+            // Position comes back as a copy, so the vector is edited and then assigned back.
+            var tmp = rainObj.transform.position;
+            tmp.x = posX;
+            rainObj.transform.position = tmp;
+            var posZ = this.gameObject.transform.position.z;
+            var tmp2 = rainObj.transform.position;
+            tmp2.z = posZ;
+            rainObj.transform.position = tmp2;
+        }
+        if (rainCloseObj)
+        {
+            var posXX = this.gameObject.transform.position.x;
+            var tmp3 = rainCloseObj.transform.position;
+            tmp3.x = posXX;
+            rainCloseObj.transform.position = tmp3;
+            var posZZ = this.gameObject.transform.position.z;
+            var tmp4 = rainCloseObj.transform.position;
+            tmp4.z = posZZ;
+            rainCloseObj.transform.position = tmp4;
+        }
+    }
+    public virtual void Main() { }
+}
