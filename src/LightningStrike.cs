@@ -4,6 +4,9 @@ using UnityEngine;
 [Serializable]
 public partial class LightningStrike : MonoBehaviour
 {
+    public GameObject playerObj, mainLight;
+    public float minX, maxX, minY, maxY, minZ, maxZ, nextStrikeTimer, skyboxLightTimer;
+    public int flashTime;
     public LightningStrike() { flashTime = 10; }
     public virtual void Start() { nextStrikeTimer = 2; }
     public virtual void Update()

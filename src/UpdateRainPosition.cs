@@ -4,6 +4,7 @@ using UnityEngine;
 [Serializable]
 public partial class UpdateRainPosition : MonoBehaviour
 {
+    public GameObject rainObj, rainCloseObj;
     public UpdateRainPosition() { }
     public virtual void Start() { }
     public virtual void Update()
