@@ -15,7 +15,7 @@ public class StormTests
         var player = strike.playerObj.transform;
         player.position = new(10, 0, 5);
         player.rotation = new(0, 1, 0, 0);
-        player.forward = new(1, 0, 0);
+        player.right = new(0, 0, -1);
         strike.minX = strike.maxX = 20;
         strike.minY = strike.maxY = 30;
         strike.minZ = strike.maxZ = 100;
@@ -25,7 +25,7 @@ public class StormTests
         Assert.Equal(10, strike.flashTime);
         Time.deltaTime = 0.05f;
         strike.Update();
-        Assert.Equal(new(130, 30, 5), strike.transform.position);
+        Assert.Equal(new(10, 30, 85), strike.transform.position);
         Assert.Equal(player.rotation, strike.transform.rotation);
         Assert.True(strike.GetComponent<Animation>().IsPlaying("lighting"));
         Assert.True(strike.mainLight.GetComponent<Animation>().IsPlaying("light_intensity"));
