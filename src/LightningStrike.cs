@@ -39,7 +39,6 @@ public partial class LightningStrike : MonoBehaviour
         // Update restores the 0.5 grey tint once this 0.1 s runs out.
         skyboxLightTimer = 0.1F;
         RenderSettings.skybox.SetColor("_Tint", new Color(1, 1, 1));
-        var r = UnityEngine.Random.Range(0, 100);
         flashTime--;
         // Each burst is ten flashes 0.1–0.3 s apart; the tenth sets a 10.4 s pause and refills the
         // count.
