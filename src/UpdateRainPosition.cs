@@ -14,25 +14,21 @@ public partial class UpdateRainPosition : MonoBehaviour
         if (rainObj)
         {
             var posX = this.gameObject.transform.position.x;
+            var posZ = this.gameObject.transform.position.z;
             // Position comes back as a copy, so the vector is edited and then assigned back.
             var tmp = rainObj.transform.position;
             tmp.x = posX;
+            tmp.z = posZ;
             rainObj.transform.position = tmp;
-            var posZ = this.gameObject.transform.position.z;
-            var tmp2 = rainObj.transform.position;
-            tmp2.z = posZ;
-            rainObj.transform.position = tmp2;
         }
         if (rainCloseObj)
         {
             var posXX = this.gameObject.transform.position.x;
+            var posZZ = this.gameObject.transform.position.z;
             var tmp3 = rainCloseObj.transform.position;
             tmp3.x = posXX;
+            tmp3.z = posZZ;
             rainCloseObj.transform.position = tmp3;
-            var posZZ = this.gameObject.transform.position.z;
-            var tmp4 = rainCloseObj.transform.position;
-            tmp4.z = posZZ;
-            rainCloseObj.transform.position = tmp4;
         }
     }
     public virtual void Main() { }
